@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class ClickCandyRed : MonoBehaviour {
+
+	
+	void OnEnable(){
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable(){
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+	void Update () {
+		if(GUIManager.Instance.gameWin||GUIManager.Instance.gameLose){
+			collider2D.enabled = false;
+		}
+		
+	}
+	
+	void OnMouseUpAsButton(){
+		
+		AnimationContro.Instance.clickCandyRed = true;
+		GUIManager.Instance.gameLose = true;
+		collider2D.enabled = false;
+	}
+	public void ReStartGame(){
+		collider2D.enabled = true;
+	}
+	
+}

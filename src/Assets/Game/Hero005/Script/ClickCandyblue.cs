@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class ClickCandyblue : MonoBehaviour {
+
+	void OnEnable(){
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable(){
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+
+	void Update () {
+		if(GUIManager.Instance.gameWin||GUIManager.Instance.gameLose){
+			collider2D.enabled = false;
+		}
+
+	}
+	
+	void OnMouseUpAsButton(){
+		
+		AnimationContro.Instance.clickCandyBlue = true;
+		GUIManager.Instance.gameLose = true;
+		collider2D.enabled = false;
+	}
+	public void ReStartGame(){
+		collider2D.enabled = true;
+	}
+}

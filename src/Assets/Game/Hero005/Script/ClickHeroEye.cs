@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class ClickHeroEye : MonoBehaviour {
+
+	void OnEnable(){
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable(){
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+	void Update () {
+		if(GUIManager.Instance.gameWin||GUIManager.Instance.gameLose){
+			collider2D.enabled = false;
+		}
+		
+	}
+	
+	void OnMouseUpAsButton(){
+		
+		AnimationContro.Instance.clickHeroEye = true;
+		GUIManager.Instance.gameWin = true;
+		collider2D.enabled = false;
+	}
+	public void ReStartGame(){
+		collider2D.enabled = true;
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Sign3 : MonoBehaviour {
+
+	SkeletonAnimation skeletonAnimation;
+	public SkeletonAnimation falseAnimation;
+
+	// Use this for initialization
+	void Start () {
+		skeletonAnimation = GetComponent<SkeletonAnimation>();
+		
+		falseAnimation = falseAnimation.GetComponent<SkeletonAnimation>();
+	}
+	
+	void OnMouseUpAsButton(){
+		if(AnimationContro.Instance.clickthreeSign){
+			GameMusicController.Instance.Level19Error ();
+			GUIManager.Instance.gameLose = true;
+			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+		}
+		GameMusicController.Instance.Music1 ();
+		AnimationContro.Instance.clickthreeSign = true;
+		skeletonAnimation.state.AddAnimation(0, "sign", false, 0);
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class Sign4 : MonoBehaviour {
+	SkeletonAnimation skeletonAnimation;
+	public SkeletonAnimation falseAnimation;
+
+	// Use this for initialization
+	void Start () {
+		skeletonAnimation = GetComponent<SkeletonAnimation>();
+		
+		falseAnimation = falseAnimation.GetComponent<SkeletonAnimation>();
+	}
+	
+	void OnMouseUpAsButton(){
+		if(AnimationContro.Instance.clickFourSign){
+			GameMusicController.Instance.Level19Error ();
+			GUIManager.Instance.gameLose = true;
+			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+		}
+		
+		if(AnimationContro.Instance.clickOneSign){
+			GameMusicController.Instance.Music3 ();
+			skeletonAnimation.state.AddAnimation(0, "sign", false, 0);
+			AnimationContro.Instance.clickFourSign = true;
+		}else{
+			
+			GUIManager.Instance.gameLose = true;
+			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+//时间12：00
+public class ClickTime : MonoBehaviour {
+	
+	void OnMouseUpAsButton(){
+		GUIManager.Instance.gameLose=true;
+		AnimationContro.Instance.clickTime=true;
+	}
+	void OnEnable(){
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable(){
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+
+	// Update is called once per frame
+	void Update () {
+		if (GUIManager.Instance.gameLose || GUIManager.Instance.gameWin) {
+			collider2D.enabled=false;
+		}
+	}
+
+	public void ReStartGame(){
+		collider2D.enabled = true;
+	}
+}

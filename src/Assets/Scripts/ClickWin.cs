@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class ClickWin : MonoBehaviour {
+	
+	void OnMouseUpAsButton(){
+		GUIManager.Instance.gameWin=true;
+		AnimationContro.Instance.clickWin=true;
+	}
+	void OnEnable(){
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable(){
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+	// Update is called once per frame
+	void Update () {
+		if (GUIManager.Instance.gameLose || GUIManager.Instance.gameWin) {
+			collider2D.enabled=false;
+		}
+	}
+
+	public void ReStartGame(){
+		collider2D.enabled = true;
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class Pole3Collider : MonoBehaviour {
+    private bool isClick = false;
+    
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if(other.tag == "Ball"){
+            Debug.Log("pole3");
+            AnimationContro.Instance.bumpPole3 = true;
+        }
+    }
+
+    void OnEnable(){
+        GameEventManager.ReStartGame += ReStartGame;
+    }
+
+    void OnDisable(){
+        GameEventManager.ReStartGame -= ReStartGame;
+    }
+
+    void Start()
+    {
+        collider2D.enabled = false;
+    }
+
+    void Update()
+    {
+        if(AnimationContro.Instance.clickBtn3==true&&isClick==false){
+            collider2D.enabled = true;
+            isClick = true;
+        }
+    }
+
+    public void ReStartGame(){
+        isClick = false;
+        collider2D.enabled = false;
+    }
+}

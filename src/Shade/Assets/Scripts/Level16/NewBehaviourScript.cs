@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class NewBehaviourScript : MonoBehaviour {
+
+	void Start () {
+	}
+	
+	void Update () {
+	}
+}//class

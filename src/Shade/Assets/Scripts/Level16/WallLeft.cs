@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class WallLeft : MonoBehaviour {
+
+	void OnEnable()
+	{
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable()
+	{
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+
+
+	// Update is called once per frame
+	void Update () {
+
+		if (!AnimationContro.Instance.isDrink) {
+			transform.Translate (Vector3.right * Time.deltaTime * 50f);
+		}
+
+		//目标的实际坐标 左 -1350
+
+
+		if (GUIManager.Instance.gameWin) {
+			if(transform.position.x > -1350f){
+				transform.Translate(Vector3.left * Time.deltaTime * 500f);
+			}
+				}
+
+	}//update
+
+	public void ReStartGame(){
+		transform.position = new Vector3 (-1350f,-310f,-0.2f);
+	}
+	}//calss

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ReStartGameBtn : MonoBehaviour {
+
+	void OnMouseUpAsButton()
+	{
+		GUIManager.Instance.floatGUIActive = true;
+
+		GameEventManager.TriggleRestartGame ();
+	}
+}//class

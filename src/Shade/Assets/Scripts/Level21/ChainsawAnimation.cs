@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class ChainsawAnimation : MonoBehaviour {
+
+	private SkeletonAnimation skeletonAnimation;
+	
+	void OnEnable()
+	{
+		GameEventManager.ReStartGame += ReStartGame;
+	}
+	
+	void OnDisable()
+	{
+		GameEventManager.ReStartGame -= ReStartGame;
+	}
+
+	// Use this for initialization
+	void Start () {
+		skeletonAnimation = GetComponent<SkeletonAnimation>();
+	}//start
+	
+	// Update is called once per frame
+	void Update () {
+		if (AnimationContro.Instance.closeDie) {
+			skeletonAnimation.state.AddAnimation(0, "animation", false,0f);
+			AnimationContro.Instance.closeDie = false;	}
+	}//update
+
+	public void ReStartGame(){
+		skeletonAnimation.state.AddAnimation(0, "game", false, 0f);
+	}
+}//class
