@@ -1,0 +1,6 @@
+//评价状态
+public enum ReviewState
+{
+    Off,
+    On
+}

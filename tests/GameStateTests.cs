@@ -1,0 +1,40 @@
+using UnityEngine;
+using Xunit;
+
+public class GameStateTests
+{
+    [Fact]
+    public void RestartPutsTheSharedStateBackToItsDefaults()
+    {
+        Game.Play("");
+        AnimationContro.Instance.clickTV = true;
+        AnimationContro.Instance.clickBigNumber = 7;
+        AnimationContro.Instance.GUIActive = true;
+        GameEventManager.TriggleRestartGame();
+        Assert.False(AnimationContro.Instance.clickTV);
+        Assert.Equal(0, AnimationContro.Instance.clickBigNumber);
+        Assert.False(AnimationContro.Instance.GUIActive);
+    }
+
+    [Fact]
+    public void NextLevelStartsWithoutTheLastLevelsFlags()
+    {
+        Game.Play("");
+        AnimationContro.Instance.clickWire = true;
+        AnimationContro.Instance.overAnimation = true;
+        GameEventManager.TriggerNextLevelGame();
+        Assert.False(AnimationContro.Instance.clickWire);
+        Assert.False(AnimationContro.Instance.overAnimation);
+    }
+
+    [Fact]
+    public void ReviewStateIsStoredOnceTurnedOn()
+    {
+        Game.ForgetPrefs();
+        Game.Play("");
+        Assert.Equal(ReviewState.Off, PlayerPrefsController.Instance.reviewState);
+        PlayerPrefsController.Instance.ChangeReviewState();
+        PlayerPrefsController.Instance.ChangeReviewState();
+        Assert.Equal((int)ReviewState.On, PlayerPrefs.GetInt("Game_ReviewState"));
+    }
+}
