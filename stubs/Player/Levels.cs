@@ -213,7 +213,7 @@ public static partial class Scene
         manager.obstacle3 = obstacle[2]; manager.obstacle4 = obstacle[3];
         BtnManagerLevel13 buttons = Node(level, "redButtons", -752, -151, 0).AddComponent<BtnManagerLevel13>();
         buttons.btnUp = Sprite(buttons.gameObject, "redButton", 0, 0, -0.3f);
-        buttons.btnDown = Sprite(buttons.gameObject, "redButtonDown", 0, 0, -0.3f);
+        buttons.btnDown = Hidden(Sprite(buttons.gameObject, "redButtonDown", 0, 0, -0.3f));
         Button<ClickBtnRed>(buttons.btnUp, 120, 120).skeletonAnimation = gun;
         return level;
     }
@@ -233,11 +233,11 @@ public static partial class Scene
         Clickable<Pole3Collider>(Node(level, "pole3Collider", 0, -40, -0.2f).transform, 40, 100);
         BtnmanagerLevel14 buttons = level.AddComponent<BtnmanagerLevel14>();
         buttons.btnUp1 = Sprite(level, "btn1", -200, -250, -0.3f);
-        buttons.btnDown1 = Sprite(level, "btn1Down", -200, -250, -0.3f);
+        buttons.btnDown1 = Hidden(Sprite(level, "btn1Down", -200, -250, -0.3f));
         buttons.btnUp2 = Sprite(level, "btn2", 0, -250, -0.3f);
-        buttons.btnDown2 = Sprite(level, "btn2Down", 0, -250, -0.3f);
+        buttons.btnDown2 = Hidden(Sprite(level, "btn2Down", 0, -250, -0.3f));
         buttons.btnUp3 = Sprite(level, "btn3", 200, -250, -0.3f);
-        buttons.btnDown3 = Sprite(level, "btn3Down", 200, -250, -0.3f);
+        buttons.btnDown3 = Hidden(Sprite(level, "btn3Down", 200, -250, -0.3f));
         Button<ClickBtn1>(buttons.btnUp1, 100, 80);
         Button<ClickBtn2>(buttons.btnUp2, 100, 80);
         Button<ClickBtn3>(buttons.btnUp3, 100, 80);
@@ -249,9 +249,9 @@ public static partial class Scene
         GameObject level = Level(15);
         BtnManager buttons = level.AddComponent<BtnManager>();
         buttons.greenButtonUp = Sprite(level, "green", -200, -100, -0.2f);
-        buttons.greenButtonDown = Sprite(level, "greenDown", -200, -100, -0.2f);
+        buttons.greenButtonDown = Hidden(Sprite(level, "greenDown", -200, -100, -0.2f));
         buttons.redButtonUp = Sprite(level, "red", 200, -100, -0.2f);
-        buttons.redButtonDown = Sprite(level, "redDown", 200, -100, -0.2f);
+        buttons.redButtonDown = Hidden(Sprite(level, "redDown", 200, -100, -0.2f));
         Button<ClickGreenbutton>(buttons.greenButtonUp, 160, 160).clickNumber =
             Node(level, "counter", 0, 150).AddComponent<tk2dTextMesh>();
         Button<ClickRedButton>(buttons.redButtonUp, 160, 160);
@@ -282,7 +282,7 @@ public static partial class Scene
         tk2dSprite[] face = new tk2dSprite[9];
         for (int i = 0; i < 9; i++)
         {
-            face[i] = Sprite(level, "face" + (i + 1), -400 + 200 * (i % 5), i < 5 ? 100 : -100);
+            face[i] = Hidden(Sprite(level, "face" + (i + 1), -400 + 200 * (i % 5), i < 5 ? 100 : -100));
             Clickable<Face1>(face[i], 100, 100);
         }
         faces.face1 = face[0]; faces.face2 = face[1]; faces.face3 = face[2];
@@ -293,10 +293,10 @@ public static partial class Scene
         SkeletonAnimation gui = Spine(null, "level17GUI", 0, 0, -0.4f);
         Add<Level17GUI>(gui);
         ReStartManager restart = Add<ReStartManager>(gui);
-        restart.reStartBtnUp = Sprite(gui.gameObject, "retry", 0, -72, -0.5f);
-        restart.reStartBtnDown = Sprite(gui.gameObject, "retryDown", 0, -72, -0.5f);
-        restart.lose = Sprite(gui.gameObject, "lose", 0, 80, -0.45f);
-        restart.face = Sprite(gui.gameObject, "face", -200, -72, -0.45f);
+        restart.reStartBtnUp = Hidden(Sprite(gui.gameObject, "retry", 0, -72, -0.5f));
+        restart.reStartBtnDown = Hidden(Sprite(gui.gameObject, "retryDown", 0, -72, -0.5f));
+        restart.lose = Hidden(Sprite(gui.gameObject, "lose", 0, 80, -0.45f));
+        restart.face = Hidden(Sprite(gui.gameObject, "face", -200, -72, -0.45f));
         Button<RestartBtn>(restart.reStartBtnUp, 160, 80);
         Node(level, "Level17GUIManager", 0, 0, 0).AddComponent<Level17GUIManager>().Level17GUI = gui.gameObject;
         return level;
@@ -312,7 +312,7 @@ public static partial class Scene
         Add<ChainsawAnimation>(Spine(level, "saw", 150, -150));
         btnManager buttons = level.AddComponent<btnManager>();
         buttons.btnUp = Sprite(level, "jump", 450, -250, -0.3f);
-        buttons.btnDown = Sprite(level, "jumpDown", 450, -250, -0.3f);
+        buttons.btnDown = Hidden(Sprite(level, "jumpDown", 450, -250, -0.3f));
         Button<Jumpbtn>(buttons.btnUp, 120, 100);
         return level;
     }

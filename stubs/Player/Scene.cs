@@ -24,6 +24,13 @@ public static partial class Scene
         return Node(parent, name, x, y, z, tag).AddComponent<SkeletonAnimation>();
     }
 
+    // A sprite that the scene keeps hidden until a script shows it.
+    static tk2dSprite Hidden(tk2dSprite sprite)
+    {
+        sprite.renderer.enabled = false;
+        return sprite;
+    }
+
     static T Add<T>(Component on) where T : Component { return on.gameObject.AddComponent<T>(); }
 
     // A 3D box collider (clicks), as the buttons have.
@@ -83,17 +90,17 @@ public static partial class Scene
         Add<FloatIamge>(root);
         FloatBtn panel = Node(root.gameObject, "FloatBtn", 0, 0, 0).AddComponent<FloatBtn>();
         GameObject buttons = panel.gameObject;
-        panel.nextLevel1 = Sprite(buttons, "next", 172, -72, -0.5f);
-        panel.nextLevel2 = Sprite(buttons, "nextDown", 172, -72, -0.5f);
-        panel.restart1 = Sprite(buttons, "restart", -126, -72, -0.5f);
-        panel.restart2 = Sprite(buttons, "restartDown", -126, -72, -0.5f);
+        panel.nextLevel1 = Hidden(Sprite(buttons, "next", 172, -72, -0.5f));
+        panel.nextLevel2 = Hidden(Sprite(buttons, "nextDown", 172, -72, -0.5f));
+        panel.restart1 = Hidden(Sprite(buttons, "restart", -126, -72, -0.5f));
+        panel.restart2 = Hidden(Sprite(buttons, "restartDown", -126, -72, -0.5f));
         Button<ClickNextlevel>(panel.nextLevel1, 160, 80);
         Button<ClickNextlevel>(panel.nextLevel2, 160, 80);
         Button<ClickReStartGame>(panel.restart1, 160, 80);
         Button<ClickReStartGame>(panel.restart2, 160, 80);
-        panel.win = Sprite(buttons, "win", 0, 80, -0.45f);
-        panel.lose = Sprite(buttons, "lose", 0, 80, -0.45f);
-        panel.face = Sprite(buttons, "face", -126, -72, -0.45f);
+        panel.win = Hidden(Sprite(buttons, "win", 0, 80, -0.45f));
+        panel.lose = Hidden(Sprite(buttons, "lose", 0, 80, -0.45f));
+        panel.face = Hidden(Sprite(buttons, "face", -126, -72, -0.45f));
         return root.gameObject;
     }
 
@@ -102,7 +109,7 @@ public static partial class Scene
         GameObject level0 = Node(null, "level0", 0, 0, 0);
         StartBtn start = level0.AddComponent<StartBtn>();
         start.startBtn1 = Sprite(level0, "start", 0, -150, -0.2f);
-        start.startBtn2 = Sprite(level0, "startDown", 0, -150, -0.2f);
+        start.startBtn2 = Hidden(Sprite(level0, "startDown", 0, -150, -0.2f));
         Button<Button>(start.startBtn1, 220, 90);
         Add<SpineFace>(Spine(level0, "smile", 0, 80));
         return new[]
