@@ -282,7 +282,7 @@ public static partial class Scene
         tk2dSprite[] face = new tk2dSprite[9];
         for (int i = 0; i < 9; i++)
         {
-            face[i] = Hidden(Sprite(level, "face" + (i + 1), -400 + 200 * (i % 5), i < 5 ? 100 : -100));
+            face[i] = Sprite(level, "face" + (i + 1), -400 + 200 * (i % 5), i < 5 ? 100 : -100);
             Clickable<Face1>(face[i], 100, 100);
         }
         faces.face1 = face[0]; faces.face2 = face[1]; faces.face3 = face[2];

@@ -112,7 +112,7 @@ public static class Player
             tk2dTextMesh text = go.GetComponent<tk2dTextMesh>();
             if (text != null) line += " text \"" + text.text + "\"";
             tk2dSprite sprite = go.GetComponent<tk2dSprite>();
-            if (sprite != null && sprite.color.a != 1) line += " alpha " + Math.Round(sprite.color.a, 2).ToString(CultureInfo.InvariantCulture);
+            if (sprite != null && Math.Round(sprite.color.a, 2) != 1) line += " alpha " + Math.Round(sprite.color.a, 2).ToString(CultureInfo.InvariantCulture);
             Console.WriteLine(line);
         }
         foreach (string sound in AudioSource.played) Console.WriteLine("sound " + sound);
