@@ -24,5 +24,15 @@ static class Game
 
     public static string[] Lines(string output) { return Last(output).Split('\n').Select(l => l.Trim()).ToArray(); }
 
+    // Plays the commands, then shows: the lines that show printed.
+    public static string[] Show(string commands) { return Lines(Play(commands + ";show")); }
+
+    public static string Repeat(string command, int times)
+    {
+        string commands = "";
+        for (int i = 0; i < times; i++) commands += ";" + command;
+        return commands;
+    }
+
     public static void ForgetPrefs() { File.Delete("PlayerPrefs.txt"); }
 }
