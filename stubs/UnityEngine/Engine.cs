@@ -240,6 +240,8 @@ namespace UnityEngine
             coroutines.Clear();
             destroyQueue.Clear();
             touching.Clear();
+            awoken.Clear();
+            started.Clear();
             AudioSource.played.Clear();
             Time.time = 0;
             quit = false;
