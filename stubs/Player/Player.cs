@@ -39,11 +39,8 @@ public static class Player
     {
         foreach (Type type in new[] { typeof(GUIManager).Assembly, typeof(Engine).Assembly }.SelectMany(a => a.GetTypes()))
             foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsInitOnly && !f.IsLiteral && !type.IsGenericTypeDefinition && type != typeof(Player)
-                    && type.Namespace != "UnityEngine")
+                if (!f.IsInitOnly && !f.IsLiteral && !type.IsGenericTypeDefinition)
                     f.SetValue(null, null);
-        typeof(PlayerPrefs).GetField("values", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        Input.button = Input.buttonDown = Input.buttonUp = false;
     }
 
     static void Frame()
@@ -62,8 +59,8 @@ public static class Player
                 Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(Number(words[1]), Number(words[2]), 0));
                 Frame();
                 break;
-            case "press": Input.button = Input.buttonDown = true; Frame(); break;
-            case "release": Input.button = false; Input.buttonUp = true; Frame(); break;
+            case "press": Press(); break;
+            case "release": Release(); break;
             case "wait":
                 for (int i = (int)Math.Round(Number(words[1]) / Step); i > 0; i--) Frame();
                 break;
@@ -90,8 +87,18 @@ public static class Player
             return;
         }
         Input.mousePosition = screen;
+        Press();
+        Release();
+    }
+
+    static void Press()
+    {
         Input.button = Input.buttonDown = true;
         Frame();
+    }
+
+    static void Release()
+    {
         Input.button = false;
         Input.buttonUp = true;
         Frame();
