@@ -31,9 +31,12 @@ namespace UnityEngine
 
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+
         static void Send(Component c, string message, params object[] args)
         {
-            MethodInfo m = c.GetType().GetMethod(message, Any);
+            if (!messages.TryGetValue((c.GetType(), message), out MethodInfo m))
+                messages[(c.GetType(), message)] = m = c.GetType().GetMethod(message, Any);
             if (m != null) m.Invoke(c, m.GetParameters().Length == 0 ? null : args);
         }
 
