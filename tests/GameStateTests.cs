@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -36,5 +39,15 @@ public class GameStateTests
         PlayerPrefsController.Instance.ChangeReviewState();
         PlayerPrefsController.Instance.ChangeReviewState();
         Assert.Equal((int)ReviewState.On, PlayerPrefs.GetInt("Game_ReviewState"));
+    }
+
+    // Unity attaches a behaviour to an object only when its file bears the class's name.
+    [Fact]
+    public void EveryBehaviourIsInAFileOfItsName()
+    {
+        string src = Path.Combine(AppContext.BaseDirectory, "../../../../src");
+        var files = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension).ToHashSet();
+        var behaviours = typeof(GUIManager).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour))).Select(t => t.Name);
+        Assert.Empty(behaviours.Where(name => !files.Contains(name)));
     }
 }

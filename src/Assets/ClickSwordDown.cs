@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ClickSorwdDown : MonoBehaviour {
+public class ClickSwordDown : MonoBehaviour {
 
 	public SkeletonAnimation skeletonAnimation;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ClickSorwdUp : MonoBehaviour {
+public class ClickSwordUp : MonoBehaviour {
 
 	public Transform downCollider;
 	public SkeletonAnimation skeletonAnimation;

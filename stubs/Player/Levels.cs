@@ -106,8 +106,8 @@ public static partial class Scene
         chain.skeletonAnimation = chainSpine;
         chain.heroAnimation = hero;
         Clickable<ClickCloth>(Sprite(level, "cloth", -100, -150), 120, 120).skeletonAnimation = man;
-        ClickSorwdDown down = Clickable<ClickSorwdDown>(Node(level, "swordDown", -300, -50).transform, 100, 100);
-        ClickSorwdUp up = Clickable<ClickSorwdUp>(Node(level, "swordUp", -300, 100).transform, 100, 100);
+        ClickSwordDown down = Clickable<ClickSwordDown>(Node(level, "swordDown", -300, -50).transform, 100, 100);
+        ClickSwordUp up = Clickable<ClickSwordUp>(Node(level, "swordUp", -300, 100).transform, 100, 100);
         down.skeletonAnimation = man;
         down.upCollider = up.transform;
         up.skeletonAnimation = man;
@@ -229,7 +229,7 @@ public static partial class Scene
         Add<Pole2>(Spine(level, "pole2", -200, -40));
         Add<Pole3>(Spine(level, "pole3", 0, -60));
         Clickable<Pole1Collider>(Node(level, "pole1Collider", -400, 2, -0.2f).transform, 40, 100);
-        Clickable<pole2Collider>(Node(level, "pole2Collider", -200, -19, -0.2f).transform, 40, 100);
+        Clickable<Pole2Collider>(Node(level, "pole2Collider", -200, -19, -0.2f).transform, 40, 100);
         Clickable<Pole3Collider>(Node(level, "pole3Collider", 0, -40, -0.2f).transform, 40, 100);
         BtnmanagerLevel14 buttons = level.AddComponent<BtnmanagerLevel14>();
         buttons.btnUp1 = Sprite(level, "btn1", -200, -250, -0.3f);

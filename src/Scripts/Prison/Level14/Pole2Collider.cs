@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class pole2Collider : MonoBehaviour {
+public class Pole2Collider : MonoBehaviour {
     private bool isClick = false;
     
     void OnTriggerEnter2D(Collider2D other)
