@@ -65,6 +65,8 @@ public class Levels16To20Tests
         string[] saw = Game.Show(Jumps + ";wait 3;click jump;wait 1.5");
         Assert.Equal("win False lose True", saw[1]);
         Assert.Contains("saw 150 -150 anim animation", saw);
+        string[] sawAgain = Game.Show(Jumps + ";wait 3;click jump;wait 1.5;wait 3.2;click restart;wait 7");
+        Assert.Equal("win False lose True", sawAgain[1]);
         Assert.Equal("win True lose False", Game.Show("level 18;wait 7;wait 3.2;click restart;wait 5.8;click jump;wait 2.1;click jump;wait 6")[1]);
     }
 

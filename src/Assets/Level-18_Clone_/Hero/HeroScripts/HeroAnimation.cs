@@ -100,6 +100,7 @@ public class HeroAnimation : MonoBehaviour
 		isJump = false;
 		isDie  = false;
 		closeDie = false;
+		GetComponent<Collider2D>().enabled = true;
 		transform.position = new Vector3(-895.6f ,-221.5f ,-0.1f );
 		skeletonAnimation.state.SetAnimation(0, "walk", true);
 	}
