@@ -40,6 +40,8 @@ public class Levels6To10Tests
         string[] broken = Game.Show("level 8" + Game.Repeat("click car;wait 0.8", 14));
         Assert.Equal("win False lose True", broken[1]);
         Assert.Contains("car 241 -218 anim breakDownCar", broken);
+        Assert.Contains("car -375 -218 anim explosion", Game.Show("level 8;wait 21;click car;wait 1"));
+        Assert.Contains("car 241 -218 anim breakDownCar", Game.Show("level 8" + Game.Repeat("click car;wait 0.8", 14) + ";click car;wait 1"));
         string[] again = Game.Show("level 8;wait 21;wait 3.2;click restart;click car;wait 1;click car;wait 21");
         Assert.Equal("win True lose False", again[1]);
     }

@@ -52,7 +52,7 @@ public class Car : MonoBehaviour {
 	IEnumerator RunCar(){
 		yield return new WaitForSeconds(0.7f);
 		isRun=false;
-		collider2D.enabled=true;
+		collider2D.enabled=!AnimationContro.Instance.isBreakDown;
 	}
 
 	void OnTriggerEnter2D(Collider2D other){
@@ -60,6 +60,7 @@ public class Car : MonoBehaviour {
 			GameMusicController.Instance.Explore ();
 			GUIManager.Instance.gameLose=true;
 			AnimationContro.Instance.isBreakDown=true;
+			collider2D.enabled=false;
 
 			skeletonAnimation.state.SetAnimation(0,"explosion",false);
 		}
