@@ -53,8 +53,9 @@ public class EndSay : MonoBehaviour {
 		GUIManager.Instance.gameWin = true;
 	}
 	public void ReStartGame(){
-		speak1.GetComponent<tk2dSprite>().color -= new Color(0,0,0,1);
-		speak2.GetComponent<tk2dSprite>().color -= new Color(0,0,0,1);
+		StopCoroutine("floatFont");
+		speak1.GetComponent<tk2dSprite>().color -= new Color(0,0,0,speak1.color.a);
+		speak2.GetComponent<tk2dSprite>().color -= new Color(0,0,0,speak2.color.a);
 		
 		speak1.renderer.enabled = false;
 		speak2.renderer.enabled = false;
