@@ -48,6 +48,6 @@ public class GameStateTests
         string src = Path.Combine(AppContext.BaseDirectory, "../../../../src");
         var files = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension).ToHashSet();
         var behaviours = typeof(GUIManager).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour))).Select(t => t.Name);
-        Assert.Empty(behaviours.Where(name => !files.Contains(name)));
+        Assert.DoesNotContain(behaviours, name => !files.Contains(name));
     }
 }
