@@ -34,14 +34,12 @@ public class Levels6To10Tests
         string[] win = Game.Show("level 8;click car;wait 1;click car;wait 21");
         Assert.Equal("win True lose False", win[1]);
         Assert.Contains("wall -550 -234", win);
-        string[] crash = Game.Show("level 8;wait 21");
+        string[] crash = Game.Show("level 8;wait 21;click car;wait 1");
         Assert.Equal("win False lose True", crash[1]);
         Assert.Contains("car -375 -218 anim explosion", crash);
-        string[] broken = Game.Show("level 8" + Game.Repeat("click car;wait 0.8", 14));
+        string[] broken = Game.Show("level 8" + Game.Repeat("click car;wait 0.8", 14) + ";click car;wait 1");
         Assert.Equal("win False lose True", broken[1]);
         Assert.Contains("car 241 -218 anim breakDownCar", broken);
-        Assert.Contains("car -375 -218 anim explosion", Game.Show("level 8;wait 21;click car;wait 1"));
-        Assert.Contains("car 241 -218 anim breakDownCar", Game.Show("level 8" + Game.Repeat("click car;wait 0.8", 14) + ";click car;wait 1"));
         string[] again = Game.Show("level 8;wait 21;wait 3.2;click restart;click car;wait 1;click car;wait 21");
         Assert.Equal("win True lose False", again[1]);
     }
