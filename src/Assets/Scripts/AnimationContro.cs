@@ -2,7 +2,7 @@
 public class AnimationContro
 {
     //第一关, 第二十关
-    public bool turnOnVT;
+    public bool turnOnTV;
     public bool star;
     public bool clickTV;
     public bool clickWire;

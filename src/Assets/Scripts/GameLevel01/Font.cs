@@ -52,7 +52,7 @@ public class Font : MonoBehaviour {
 			speak3.GetComponent<tk2dSprite> ().color += new Color (0, 0, 0, 0.02f);
 			yield return new WaitForSeconds (0.02f);
 		}
-		AnimationContro.Instance.turnOnVT = true;
+		AnimationContro.Instance.turnOnTV = true;
 		AnimationContro.Instance.star = true;
 		electircWire.renderer.enabled = false;
 		breakdownEletricWire.renderer.enabled = true;

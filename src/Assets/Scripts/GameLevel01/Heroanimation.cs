@@ -35,7 +35,7 @@ public class Heroanimation : MonoBehaviour {
 
 	void Update () {
 		
-		if (AnimationContro.Instance.turnOnVT && !turnOnTV) {
+		if (AnimationContro.Instance.turnOnTV && !turnOnTV) {
 			transform.position = startHero.transform.position;
 			startHero.renderer.enabled = false;
 			turnOnTV = false;

@@ -14,7 +14,7 @@ public class Mouth : MonoBehaviour {
 	IEnumerator PlayMouth(){
 		while (true) {
 			yield return new WaitForSeconds(1.5f);
-			if(AnimationContro.Instance.turnOnVT){
+			if(AnimationContro.Instance.turnOnTV){
 				if(faceSound){
 					GameMusicController.Instance.FaceSmile1();
 					faceSound = false;

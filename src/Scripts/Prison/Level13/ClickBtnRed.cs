@@ -6,11 +6,11 @@ public class ClickBtnRed : MonoBehaviour
     private bool isWin = false;
 
     void OnEnable(){
-        GameEventManager.ReStartGame += ReStaetGame;
+        GameEventManager.ReStartGame += ReStartGame;
     }
 
     void OnDisable(){
-        GameEventManager.ReStartGame -= ReStaetGame;
+        GameEventManager.ReStartGame -= ReStartGame;
     }
 
     void Start()
@@ -34,7 +34,7 @@ public class ClickBtnRed : MonoBehaviour
         skeletonAnimation.state.SetAnimation(0,"gun",false);
     }
 
-    public void ReStaetGame(){
+    public void ReStartGame(){
         isWin = false;
         collider.enabled  = true;
     }
