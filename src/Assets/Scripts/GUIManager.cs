@@ -184,7 +184,6 @@ public class GUIManager : MonoBehaviour {
 		floatGUIControl = false;
 		Destroy(temporaryLevel);
 		
-		GameObject temporaryPrefab = gameLevel[levelNumber] as GameObject;
-		temporaryLevel = Instantiate(temporaryPrefab, transform.position, Quaternion.identity) as GameObject;
+		temporaryLevel = Instantiate(gameLevel[levelNumber] as GameObject, transform.position, Quaternion.identity) as GameObject;
 	}
 }
