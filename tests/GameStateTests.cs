@@ -13,7 +13,7 @@ public class GameStateTests
         AnimationContro.Instance.clickTV = true;
         AnimationContro.Instance.clickBigNumber = 7;
         AnimationContro.Instance.GUIActive = true;
-        GameEventManager.TriggleRestartGame();
+        GameEventManager.TriggerRestartGame();
         Assert.False(AnimationContro.Instance.clickTV);
         Assert.Equal(0, AnimationContro.Instance.clickBigNumber);
         Assert.False(AnimationContro.Instance.GUIActive);

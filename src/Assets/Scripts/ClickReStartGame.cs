@@ -4,6 +4,6 @@ public class ClickReStartGame : MonoBehaviour {
 	void OnMouseUpAsButton () {
 		GameMusicController.Instance.Button();
 		GUIManager.Instance.floatGUIActive = true;
-		GameEventManager.TriggleRestartGame();
+		GameEventManager.TriggerRestartGame();
 	}
 }

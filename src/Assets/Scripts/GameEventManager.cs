@@ -7,7 +7,7 @@ public class GameEventManager
     public static GameEvent NextLevelGame;
     public static GameEvent ReStartGame;
 
-    public static void TriggleStartGame()
+    public static void TriggerStartGame()
     {
         if (StartGame != null)
         {
@@ -15,7 +15,7 @@ public class GameEventManager
         }
     }
     
-    public static void TriggleRestartGame()
+    public static void TriggerRestartGame()
     {
         if(ReStartGame != null)
         {

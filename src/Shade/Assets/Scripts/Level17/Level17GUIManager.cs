@@ -31,7 +31,7 @@ public class Level17GUIManager : MonoBehaviour {
 		if(AnimationContro.Instance.GUIActive || AnimationContro.Instance.faceNumber >= 10){
 			Destroy(temp);
 			if(!GUIManager.Instance.gameWin){
-			GameEventManager.TriggleRestartGame ();
+			GameEventManager.TriggerRestartGame ();
 			}
 		}
 

@@ -6,6 +6,6 @@ public class ReStartGameBtn : MonoBehaviour {
 	{
 		GUIManager.Instance.floatGUIActive = true;
 
-		GameEventManager.TriggleRestartGame ();
+		GameEventManager.TriggerRestartGame ();
 	}
 }//class
