@@ -19,7 +19,7 @@ public class ButtonManager
     }
 
     //鼠标按在up的碰撞体上时显示down, 否则显示up
-    public void ChickPosition(tk2dSprite up, tk2dSprite down)
+    public void CheckPosition(tk2dSprite up, tk2dSprite down)
     {
         Vector3 mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Collider upCollider = up.collider;

@@ -61,8 +61,8 @@ public class FloatBtn : MonoBehaviour {
 			nextLevel2.gameObject.collider.enabled = true;
 			restart1.gameObject.collider.enabled   = true;
 			restart2.gameObject.collider.enabled   = true;
-			ButtonManager.Instance.ChickPosition(nextLevel1,nextLevel2);
-			ButtonManager.Instance.ChickPosition(restart1,restart2);
+			ButtonManager.Instance.CheckPosition(nextLevel1,nextLevel2);
+			ButtonManager.Instance.CheckPosition(restart1,restart2);
 			gameWin = true;
 		}
 		
@@ -85,7 +85,7 @@ public class FloatBtn : MonoBehaviour {
 			restart2.gameObject.collider.enabled   = true;
 
 			face.renderer.enabled = true;
-			ButtonManager.Instance.ChickPosition(restart1,restart2);
+			ButtonManager.Instance.CheckPosition(restart1,restart2);
 			gameLose = true;
 		}
 	}

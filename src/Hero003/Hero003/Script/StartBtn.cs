@@ -12,7 +12,7 @@ public class StartBtn : MonoBehaviour {
 	
 
 	void Update () {
-		ButtonManager.Instance.ChickPosition(startBtn1,startBtn2);
+		ButtonManager.Instance.CheckPosition(startBtn1,startBtn2);
 		
 	}
 }

@@ -8,7 +8,7 @@ public class BtnManagerLevel13 : MonoBehaviour
     
     void Update()
     {
-        ButtonManager.Instance.ChickPosition(btnUp,btnDown);
+        ButtonManager.Instance.CheckPosition(btnUp,btnDown);
 
         if(AnimationContro.Instance.isClickObstacle == true && tranformPosition == false){
             transform.position = new Vector3(206,-151,0);

@@ -22,8 +22,8 @@ public class BtnmanagerLevel14 : MonoBehaviour
 
     void Update()
     {
-        ButtonManager.Instance.ChickPosition(btnUp1,btnDown1);
-        ButtonManager.Instance.ChickPosition(btnUp2,btnDown2);
-        ButtonManager.Instance.ChickPosition(btnUp3,btnDown3);
+        ButtonManager.Instance.CheckPosition(btnUp1,btnDown1);
+        ButtonManager.Instance.CheckPosition(btnUp2,btnDown2);
+        ButtonManager.Instance.CheckPosition(btnUp3,btnDown3);
     }
 }

@@ -23,7 +23,7 @@ public class btnManager : MonoBehaviour {
 	
 
 	void Update () {
-		ButtonManager.Instance.ChickPosition(btnUp,btnDown);
+		ButtonManager.Instance.CheckPosition(btnUp,btnDown);
 
 		if(GUIManager.Instance.gameLose&&!gameLose){
 			btnUp.collider.enabled = false;

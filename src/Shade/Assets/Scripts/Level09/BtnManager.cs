@@ -47,8 +47,8 @@ public class BtnManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		ButtonManager.Instance.ChickPosition (redButtonUp,redButtonDown);
-		ButtonManager.Instance.ChickPosition (greenButtonUp,greenButtonDown);
+		ButtonManager.Instance.CheckPosition (redButtonUp,redButtonDown);
+		ButtonManager.Instance.CheckPosition (greenButtonUp,greenButtonDown);
 
 		if (AnimationContro.Instance.clickGreenNumber == 99) {
 			redButtonUp.transform.position = greenButtonPositionUp;

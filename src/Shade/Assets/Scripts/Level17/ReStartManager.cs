@@ -38,7 +38,7 @@ public class ReStartManager : MonoBehaviour {
 			reStartBtnUp.renderer.enabled = true;
 			reStartBtnDown.renderer.enabled = false;
 			face.renderer.enabled = true;
-			ButtonManager.Instance.ChickPosition(reStartBtnUp,reStartBtnDown);
+			ButtonManager.Instance.CheckPosition(reStartBtnUp,reStartBtnDown);
 				}
 	}//update
 
