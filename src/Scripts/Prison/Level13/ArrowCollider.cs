@@ -6,7 +6,7 @@ public class ArrowCollider : MonoBehaviour
     public Transform carCollider;
     private bool isUpper = true;
     public Transform gun;
-    private bool gunTranformPosition = false;
+    private bool gunTransformPosition = false;
     public SkeletonAnimation car;
 
     void OnEnable(){
@@ -25,7 +25,7 @@ public class ArrowCollider : MonoBehaviour
 
     void Update()
     {
-        if(AnimationContro.Instance.isClickObstacle == true && gunTranformPosition == false){
+        if(AnimationContro.Instance.isClickObstacle == true && gunTransformPosition == false){
             if (isUpper)
             {
                 gun.transform.position = new Vector3(-192,41,-0.3f);
@@ -63,7 +63,7 @@ public class ArrowCollider : MonoBehaviour
         gun.gameObject.renderer.enabled = true;
         gun.transform.position = new Vector3(-554,-35,-0.3f);
         isUpper = true;
-        gunTranformPosition = false;
+        gunTransformPosition = false;
         transform.position = new Vector3(-355,-32,-0.25f);
         carCollider.transform.position = new Vector3(-355,47,-0.2f);
 

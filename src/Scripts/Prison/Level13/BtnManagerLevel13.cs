@@ -4,15 +4,15 @@ public class BtnManagerLevel13 : MonoBehaviour
 {
     public tk2dSprite btnUp;
     public tk2dSprite btnDown;
-    private bool tranformPosition = false;
+    private bool transformPosition = false;
     
     void Update()
     {
         ButtonManager.Instance.CheckPosition(btnUp,btnDown);
 
-        if(AnimationContro.Instance.isClickObstacle == true && tranformPosition == false){
+        if(AnimationContro.Instance.isClickObstacle == true && transformPosition == false){
             transform.position = new Vector3(206,-151,0);
-            tranformPosition = true;
+            transformPosition = true;
         }
     }
 
@@ -25,7 +25,7 @@ public class BtnManagerLevel13 : MonoBehaviour
     }
 
     public void ReStartGame(){
-        tranformPosition = false;
+        transformPosition = false;
         transform.position = new Vector3(-752,-151,0);
     }
 }
