@@ -91,7 +91,7 @@ public class AnimationContro
     //第十九关
     public bool clickOneSign;
     public bool clickTwoSign;
-    public bool clickthreeSign;
+    public bool clickThreeSign;
     public bool clickFourSign;
 
     //浮动界面

@@ -20,7 +20,7 @@ public class Sign1 : MonoBehaviour {
 			falseAnimation.state.AddAnimation(0, "animation", false, 0);
 		}
 		
-		if(AnimationContro.Instance.clickthreeSign){
+		if(AnimationContro.Instance.clickThreeSign){
 			GameMusicController.Instance.Music2 ();
 			skeletonAnimation.state.AddAnimation(0, "sign", false, 0);
 			AnimationContro.Instance.clickOneSign = true;

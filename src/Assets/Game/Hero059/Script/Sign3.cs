@@ -13,13 +13,13 @@ public class Sign3 : MonoBehaviour {
 	}
 	
 	void OnMouseUpAsButton(){
-		if(AnimationContro.Instance.clickthreeSign){
+		if(AnimationContro.Instance.clickThreeSign){
 			GameMusicController.Instance.Level19Error ();
 			GUIManager.Instance.gameLose = true;
 			falseAnimation.state.AddAnimation(0, "animation", false, 0);
 		}
 		GameMusicController.Instance.Music1 ();
-		AnimationContro.Instance.clickthreeSign = true;
+		AnimationContro.Instance.clickThreeSign = true;
 		skeletonAnimation.state.AddAnimation(0, "sign", false, 0);
 	}
 }
