@@ -103,17 +103,16 @@ public class HeroLevel04 : MonoBehaviour {
 	}
 	void OnMouseUpAsButton()
 	{
-		int randow1 = 0;
-		randow1 = Random.Range (1,4);
-		if(randow1 == 1)
+		int change = Random.Range (1,4);
+		if(change == 1)
 		{
 			GameMusicController.Instance.Change1();
 		}
-		if(randow1 == 2)
+		if(change == 2)
 		{
 			GameMusicController.Instance.Change2();
 		}
-		if(randow1 == 3)
+		if(change == 3)
 		{
 			GameMusicController.Instance.Change3();
 		}

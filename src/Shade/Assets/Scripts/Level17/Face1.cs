@@ -17,17 +17,16 @@ public class Face1 : MonoBehaviour {
 	}
 
 	void OnMouseUpAsButton() {
-		int a =0;
-		a = Random.Range (1,4);
-		if (a == 1) {
+		int smile = Random.Range (1,4);
+		if (smile == 1) {
 			//播放trump1的声音
 			GameMusicController.Instance.Level17Smile1 ();
 				}
-		if (a == 2) {
+		if (smile == 2) {
 			//播放2trump
 			GameMusicController.Instance.Level17Smile2 ();
 				}
-		if (a == 3) {
+		if (smile == 3) {
 			//播放3trump
 			GameMusicController.Instance.Level17Smile3 ();
 				}
