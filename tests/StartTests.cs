@@ -96,5 +96,6 @@ public class StartTests
     {
         Assert.Contains("camera FitHeight", Game.Play("show"));
         Assert.Contains("camera FitWidth", Game.Play("show", "--screen", "640x1136"));
+        Assert.Contains("camera FitHeight", Game.Play("show", "--screen", "768x1024"));
     }
 }

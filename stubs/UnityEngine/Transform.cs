@@ -91,8 +91,8 @@ namespace UnityEngine
         public static int screenWidth = 1136;
         public static int screenHeight = 640;
 
-        public int pixelWidth { get { return screenWidth; } }
-        public int pixelHeight { get { return screenHeight; } }
+        public float pixelWidth { get { return screenWidth; } }
+        public float pixelHeight { get { return screenHeight; } }
 
         public static Camera main
         {
