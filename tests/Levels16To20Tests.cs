@@ -87,6 +87,21 @@ public class Levels16To20Tests
     }
 
     [Fact]
+    public void Level19ASignClickedAgainLosesWithoutItsTune()
+    {
+        string[] order = { "sign3", "sign1", "sign4", "sign2" };
+        string played = "level 19;wait 3.5";
+        for (int i = 0; i < order.Length; i++)
+        {
+            played += ";click " + order[i];
+            string[] again = Game.Show(played + ";show;click " + order[i]);
+            Assert.Equal("win False lose True", again[1]);
+            Assert.Contains("sound level19Error volume 0.5", again);
+            Assert.DoesNotContain("sound music" + (i + 1) + " volume 0.5", again);
+        }
+    }
+
+    [Fact]
     public void Level20FixedWireThenTheTv()
     {
         Assert.Equal("win False lose False", Game.Show("level 20;click tv;wait 5")[1]);

@@ -18,6 +18,7 @@ public class Sign1 : MonoBehaviour {
 			
 			GUIManager.Instance.gameLose = true;
 			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+			return;
 		}
 		
 		if(AnimationContro.Instance.clickThreeSign){

@@ -19,6 +19,7 @@ public class Sign2 : MonoBehaviour {
 			GameMusicController.Instance.Level19Error ();
 			GUIManager.Instance.gameLose = true;
 			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+			return;
 		}
 		
 		if(AnimationContro.Instance.clickFourSign){

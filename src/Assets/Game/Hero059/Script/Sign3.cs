@@ -17,6 +17,7 @@ public class Sign3 : MonoBehaviour {
 			GameMusicController.Instance.Level19Error ();
 			GUIManager.Instance.gameLose = true;
 			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+			return;
 		}
 		GameMusicController.Instance.Music1 ();
 		AnimationContro.Instance.clickThreeSign = true;

@@ -16,6 +16,7 @@ public class Sign4 : MonoBehaviour {
 			GameMusicController.Instance.Level19Error ();
 			GUIManager.Instance.gameLose = true;
 			falseAnimation.state.AddAnimation(0, "animation", false, 0);
+			return;
 		}
 		
 		if(AnimationContro.Instance.clickOneSign){
