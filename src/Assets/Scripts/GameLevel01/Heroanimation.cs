@@ -38,7 +38,7 @@ public class Heroanimation : MonoBehaviour {
 		if (AnimationContro.Instance.turnOnTV && !turnOnTV) {
 			transform.position = startHero.transform.position;
 			startHero.renderer.enabled = false;
-			turnOnTV = false;
+			turnOnTV = true;
 		}
 
 		if (AnimationContro.Instance.clickTV && !clickTV) {
